@@ -1,0 +1,11 @@
+// Stand-in for Unity: only the members the plugin uses.
+namespace UnityEngine
+{
+    public class MonoBehaviour { }
+
+    public struct Vector3
+    {
+        public float x, y, z;
+        public static Vector3 up => new() { y = 1 };
+    }
+}
