@@ -5,7 +5,7 @@ namespace UnityEngine
 
     public struct Vector3
     {
-        public float x, y, z;
+        public float y;
         public static Vector3 up => new() { y = 1 };
     }
 }
