@@ -13,7 +13,7 @@ namespace ExplosiveManeater
     {
         [HarmonyPatch("TurnIntoAdultClientRpc")]
         [HarmonyPrefix]
-        private static void Detect(CaveDwellerAI __instance)
+        private static void HumanEraserTurnsIntoAdult(CaveDwellerAI __instance)
         {
             // A void prefix lets the original RPC still run afterwards; each client that receives
             // it kills only its own local player.
